@@ -8,14 +8,12 @@ using System.Text;
 using System.Windows.Forms;
 using BaseDll.Mode.User;
 using BaseDll.Mode.Base;
-using UI.Business;
 using BaseDll.Mode.SMS;
 using BaseDll.Base.Helper;
 using UI.Services;
 using UI.Views.SmsViews;
 using UI.Views.SmsViews.SmsSendViews;
 using UI.Models;
-using UI.Views.VoiceViews;
 using UI.Base;
 
 namespace UI.Views.SmsSendViews
@@ -70,7 +68,7 @@ namespace UI.Views.SmsSendViews
             };
             string jsonreq = string.Empty, jsonrsp = string.Empty, status = string.Empty;
             StringHelper.ObjToJson(mobean, ref jsonreq);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", jsonreq, ref jsonrsp, ref status, true, null);
+            HttpHelper.Post(PublicConst.PaasUrl, jsonreq, ref jsonrsp, ref status, true, null);
             BaseMTBean mtbean = null;
             StringHelper.JsonToObj(jsonrsp, ref mtbean);
             if (mtbean != null)
@@ -372,7 +370,7 @@ namespace UI.Views.SmsSendViews
             };
             string jsonreq = string.Empty, jsonrsp = string.Empty, status = string.Empty;
             StringHelper.ObjToJson(mobean, ref jsonreq);
-            HttpHelper.Post("http://203.0.113.10:18001/api/Paas/GetRsp", jsonreq, ref jsonrsp, ref status, true, null);
+            HttpHelper.Post(PublicConst.PaasUrl, jsonreq, ref jsonrsp, ref status, true, null);
             BaseMTBean mtbean = null;
             StringHelper.JsonToObj(jsonrsp, ref mtbean);
             if (mtbean != null)

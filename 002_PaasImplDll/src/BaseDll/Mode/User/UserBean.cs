@@ -1,0 +1,7 @@
+namespace BaseDll.Mode.User
+{
+    public class UserBean
+    {
+        public string Account { get; set; }
+    }
+}
