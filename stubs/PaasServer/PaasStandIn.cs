@@ -219,6 +219,15 @@ namespace PaasServer
             return Answer("0", arr);
         }
 
+        /// <summary>
+        /// The price of num messages on the channel, or null where there is no such channel.
+        /// </summary>
+        private decimal? Cost(string channelCode, int num)
+        {
+            ChannelData channel = data.Channels.FirstOrDefault(c => c.ChannelCode == channelCode);
+            return channel == null ? (decimal?)null : num * channel.Price;
+        }
+
         private BaseMTBean SubmitSms(AccountData account, SmsSendBean bean)
         {
             string text = bean.Content + bean.Sign;
@@ -236,28 +245,26 @@ namespace PaasServer
             {
                 return Answer("0", "5", "");
             }
-            ChannelData channel = data.Channels.FirstOrDefault(c => c.ChannelCode == bean.SendMethod);
-            if (channel == null)
+            decimal? cost = Cost(bean.SendMethod, bean.Num);
+            if (cost == null)
             {
                 return Answer("100001");
             }
-            decimal cost = bean.Num * channel.Price;
             if (account.Balance < cost)
             {
                 return Answer("0", "2");
             }
             string notice = string.Join(",", data.Keywords.Notice.Where(k => text.Contains(k)));
-            return Answer("0", cost.ToString("0.00"), account.Balance.ToString("0.00"), (account.Balance - cost).ToString("0.00"), notice);
+            return Answer("0", cost.Value.ToString("0.00"), account.Balance.ToString("0.00"), (account.Balance - cost.Value).ToString("0.00"), notice);
         }
 
         private BaseMTBean SendSms(AccountData account, SmsInfo info)
         {
-            ChannelData channel = data.Channels.FirstOrDefault(c => c.ChannelCode == info.Channel);
-            if (channel == null)
+            decimal? cost = Cost(info.Channel, info.MobileNum);
+            if (cost == null)
             {
                 return Answer("100001");
             }
-            decimal cost = info.MobileNum * channel.Price;
             if (account.Balance < cost)
             {
                 return Answer("2", "2");
@@ -268,7 +275,7 @@ namespace PaasServer
                 string[] lines = File.ReadAllLines(Path.Combine(UploadDir, Path.GetFileName(info.TxtPath)));
                 mobiles = string.Join(",", lines.Select(l => l.Trim()).Where(l => l.Length > 0));
             }
-            account.Balance -= cost;
+            account.Balance -= cost.Value;
             File.AppendAllText(SentFile, Json(new { Time = DateTime.Now, account.Account, info.Channel, Mobiles = mobiles, info.Content, Cost = cost }) + Environment.NewLine);
             return Answer("0", account.Balance.ToString("0.00"));
         }
