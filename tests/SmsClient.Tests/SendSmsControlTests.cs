@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Newtonsoft.Json.Linq;
 using PaasServer;
-
 using UI.Base;
 using UI.Models;
 using UI.Views.SmsSendViews;
 using UI.Views.SmsViews;
 using UI.Views.SmsViews.SignViews;
-using UI.Views.SmsViews.SmsSendViews;
 using Xunit;
 
 namespace SmsClient.Tests

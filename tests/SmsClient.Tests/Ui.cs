@@ -39,12 +39,12 @@ namespace SmsClient.Tests
         /// <summary>
         /// Opens the send page in a shown main window, as Program.Main joins it.
         /// </summary>
-        public SendSmsControl Open(SendSmsControl page = null)
+        public SendSmsControl Open()
         {
             Main = new Form();
             Panel panel = new Panel() { Dock = DockStyle.Fill };
             Main.Controls.Add(panel);
-            LoadMyContral.LoadWindow(panel, page ?? new SendSmsControl());
+            LoadMyContral.LoadWindow(panel, new SendSmsControl());
             Main.Show();
             return (SendSmsControl)panel.Controls[0];
         }
