@@ -187,7 +187,7 @@ namespace PaasServer
                         File.WriteAllBytes(path, Convert.FromBase64String(moBean.jasonArr[1]));
                         return Answer("0", path);
                     case "getsignlist":
-                        return Answer("0", Json(account.Signs.Select(s => new SmsSignBean() { Account = account.Account, Sign = s })));
+                        return Answer("0", SignList(account));
                     case "addsign":
                         string sign = payload.ToObject<SmsSignBean>().Sign;
                         if (string.IsNullOrWhiteSpace(sign))
@@ -205,6 +205,11 @@ namespace PaasServer
             }
         }
 
+        private static string SignList(AccountData account)
+        {
+            return Json(account.Signs.Select(s => new SmsSignBean() { Account = account.Account, Sign = s }));
+        }
+
         private BaseMTBean InitSendSmsPage(AccountData account)
         {
             if (string.IsNullOrEmpty(account.Mobile))
@@ -212,7 +217,7 @@ namespace PaasServer
                 return Answer("0", "");
             }
             string[] arr = Enumerable.Repeat("", 13).ToArray();
-            arr[3] = Json(account.Signs.Select(s => new SmsSignBean() { Sign = s }));
+            arr[3] = SignList(account);
             arr[4] = Json(data.Channels);
             arr[5] = account.Level.ToString();
             arr[6] = account.PackageId;
