@@ -112,7 +112,7 @@ namespace UI.Views.SmsSendViews
                         // key and as the channel sent to the server.
                         comboBoxChannel.DisplayMember = "ChannelDesc";
                         comboBoxChannel.ValueMember = "ChannelCode";
-                        comboBoxChannel.DataSource = channellist.Select(x => new
+                        comboBoxChannel.DataSource = channellist?.Select(x => new
                         {
                             ChannelCode = x.ChannelCode,
                             ChannelDesc = x.ChannelDes
@@ -244,8 +244,9 @@ namespace UI.Views.SmsSendViews
                 MessageBox.Show("号码不能为空！");
                 return;
             }
-            // Counts comma-separated pieces, including empty ones; for example "a,b," counts as 3.
-            int mobilecount = txtMobile.Text.Split(new char[] { ',' }).Length;
+            // Counts the numbers separated by commas, semicolons, spaces or line breaks, as the help
+            // allows; empty pieces are skipped, so "a;b\r\n" counts as 2.
+            int mobilecount = txtMobile.Text.Split(new char[] { ',', ';', '；', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
             if (mobilecount > 500)
             {
                 MessageBox.Show("号码输入在[500]个以内！");
@@ -299,7 +300,7 @@ namespace UI.Views.SmsSendViews
             else
             {
                 info.Formart = "phone";
-                number = txtMobile.Text.Split(new char[] { ',' }).Length;
+                number = txtMobile.Text.Split(new char[] { ',', ';', '；', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
             }
             // Billing is by 70-character segments per recipient, and count already includes the
             // signature. Example: 150 characters to 3 numbers gives 150/70 = 2 with remainder 10,
@@ -353,7 +354,7 @@ namespace UI.Views.SmsSendViews
 
             info.PackageId = this.lblpackageid.Text;
             info.Source = "submit";
-            info.SmsId = DateTime.Now.ToString("yyyyMMddHHssmmfff");
+            info.SmsId = DateTime.Now.ToString("yyyyMMddHHmmssfff");
             info.Status = 0;
             info.Sign = UserInfo.Sign.Trim();
             info.Num = num;
@@ -431,6 +432,7 @@ namespace UI.Views.SmsSendViews
                         this.txtContent.Text = "";
                         txtMobile.Text = "";
                     }
+                    frm.Dispose();
                 }
                 else if (mtbean.status.Equals("1"))
                 {

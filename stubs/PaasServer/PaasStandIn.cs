@@ -33,6 +33,8 @@ namespace PaasServer
             public decimal Balance { get; set; }
             public List<string> Signs { get; set; }
             public List<ContactBean> Contacts { get; set; }
+            // Codes of the channels the account may use; null for all of them.
+            public List<string> Channels { get; set; }
         }
 
         public class ChannelData : SmsChannelBean
@@ -218,7 +220,8 @@ namespace PaasServer
             }
             string[] arr = Enumerable.Repeat("", 13).ToArray();
             arr[3] = SignList(account);
-            arr[4] = Json(data.Channels);
+            List<ChannelData> channels = data.Channels.Where(c => account.Channels == null || account.Channels.Contains(c.ChannelCode)).ToList();
+            arr[4] = channels.Count > 0 ? Json(channels) : "";
             arr[5] = account.Level.ToString();
             arr[6] = account.PackageId;
             return Answer("0", arr);

@@ -92,6 +92,20 @@ namespace SmsClient.Tests
         }
 
         [Fact]
+        public void PageOpensWithoutChannels()
+        {
+            StandIn.SignIn("nochannel");
+            Ui ui = new Ui();
+            ui.Run(() =>
+            {
+                SendSmsControl page = ui.Open();
+                Assert.Empty(Ui.Find<ComboBox>(page, "comboBoxChannel").Items);
+                Assert.Equal(new[] { "【无通道】" }, Radios(page).Select(r => r.Text));
+            });
+            Assert.Empty(ui.Messages);
+        }
+
+        [Fact]
         public void StartsWithTheNumberGiven()
         {
             StandIn.SignIn("demo");
@@ -288,7 +302,7 @@ namespace SmsClient.Tests
                 submit(two, "贷款", "A01");
                 submit(two, "你好\U0001F600", "A01");
                 Assert.Null(confirmed);
-                submit(two, new string('好', 140), "A01");
+                submit("13900000001;13900000002 13900000003\r\n13900000004\r\n", new string('好', 140), "A01");
                 Assert.Equal(new string('好', 140), content.Text);
             });
             Assert.Equal(new[]
@@ -307,8 +321,8 @@ namespace SmsClient.Tests
                 "您所发的内容中因包含关键字，需审核，审核通过后会自动提交发送，如无法提交发送，请关注微信公众号收信息。若微信审核已通过，切勿重复提交！",
                 "您输入的文本中存在异常字符，请仔细核对后再进行处理"
             }, ui.Messages);
-            // 140 characters and a 4-character signature make 3 messages to each of 2 numbers.
-            Assert.Equal(new[] { "144", "6", "0.30" }, confirmed);
+            // 140 characters and a 4-character signature make 3 messages to each of 4 numbers.
+            Assert.Equal(new[] { "144", "12", "0.60" }, confirmed);
         }
 
         [Fact]
