@@ -4,6 +4,7 @@ using BaseDll.Service.File;
 using PaasDll;
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Serialization.Formatters;
@@ -118,6 +119,7 @@ namespace PaasImplDll
                     sinkProvider.TypeFilterLevel = TypeFilterLevel.Low;
                     IDictionary tcpProps = new Hashtable();
                     tcpProps["port"] = 0;
+                    tcpProps["name"] = Interlocked.Increment(ref chSeqId).ToString();
                     serviceChannel = new TcpChannel(tcpProps, null, sinkProvider);
                     ChannelServices.RegisterChannel(serviceChannel, false);
                     paasClient =
@@ -131,6 +133,9 @@ namespace PaasImplDll
             }
         }
 
+        // One call at a time: the keep-alive timer calls ActiveTest on its own thread, and each
+        // call may drop and rebuild the shared client and channel.
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public string ActiveTest(string req, string url = "")
         {
             string rsp = string.Empty;
@@ -201,6 +206,7 @@ namespace PaasImplDll
         }
 
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public BaseMTBean GetRsp(BaseMOBean moBean, string url = "")
         {
             BaseMTBean mtBean = new BaseMTBean();
@@ -261,6 +267,7 @@ namespace PaasImplDll
             }
             catch (Exception ex)
                 {
+                    mtBean.status = "900004";
                     logger.Warn("GetRsp Exception:" + ex.Message);
                 }
                 finally
@@ -293,6 +300,7 @@ namespace PaasImplDll
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void Stop()
         {
             if (serviceChannel != null)

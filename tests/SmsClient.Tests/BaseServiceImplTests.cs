@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
+using System.Runtime.Remoting.Channels;
 using System.Text;
+using System.Threading;
 using BaseDll.Mode.Base;
 using PaasImplDll;
 using Xunit;
@@ -60,15 +63,40 @@ namespace SmsClient.Tests
         }
 
         [Fact]
-        public void StopLetsAnotherClientConnect()
+        public void TwoClientsConnectAtOnce()
         {
             BaseServiceImpl first = new BaseServiceImpl() { ServerAddr = StandIn.RemotingUrl };
             BaseServiceImpl second = new BaseServiceImpl() { ServerAddr = StandIn.RemotingUrl };
             Assert.Equal("0", first.GetRsp(InitPage()).status);
-            Assert.Equal("900004", second.GetRsp(InitPage()).status);
+            Assert.Equal("0", second.GetRsp(InitPage()).status);
             first.Stop();
             Assert.Equal("0", second.GetRsp(InitPage()).status);
             second.Stop();
+        }
+
+        [Fact]
+        public void CallsAtOnceShareOneChannel()
+        {
+            BaseServiceImpl service = new BaseServiceImpl() { ServerAddr = StandIn.RemotingUrl };
+            int channels = ChannelServices.RegisteredChannels.Length;
+            Barrier barrier = new Barrier(4);
+            string[] statuses = new string[4];
+            Thread[] threads = Enumerable.Range(0, 4).Select(i => new Thread(() =>
+            {
+                barrier.SignalAndWait();
+                statuses[i] = service.GetRsp(InitPage()).status;
+            })).ToArray();
+            foreach (Thread thread in threads)
+            {
+                thread.Start();
+            }
+            foreach (Thread thread in threads)
+            {
+                thread.Join();
+            }
+            service.Stop();
+            Assert.Equal(new[] { "0", "0", "0", "0" }, statuses);
+            Assert.Equal(channels, ChannelServices.RegisteredChannels.Length);
         }
     }
 }
