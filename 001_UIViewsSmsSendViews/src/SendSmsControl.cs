@@ -32,6 +32,8 @@ namespace UI.Views.SmsSendViews
         /// non-empty channel list.
         /// </summary>
         private static Dictionary<string, SmsChannelBean> dicSmsChannel = null;
+        // The separators the help allows between numbers: commas, semicolons, spaces and line breaks.
+        private static readonly char[] mobileSeparators = new char[] { ',', ';', '；', ' ', '\r', '\n' };
 
         public SendSmsControl()
         {
@@ -244,9 +246,9 @@ namespace UI.Views.SmsSendViews
                 MessageBox.Show("号码不能为空！");
                 return;
             }
-            // Counts the numbers separated by commas, semicolons, spaces or line breaks, as the help
-            // allows; empty pieces are skipped, so "a;b\r\n" counts as 2.
-            int mobilecount = txtMobile.Text.Split(new char[] { ',', ';', '；', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+            // Counts the numbers between mobileSeparators; empty pieces are skipped, so "a;b\r\n"
+            // counts as 2.
+            int mobilecount = txtMobile.Text.Split(mobileSeparators, StringSplitOptions.RemoveEmptyEntries).Length;
             if (mobilecount > 500)
             {
                 MessageBox.Show("号码输入在[500]个以内！");
@@ -300,7 +302,7 @@ namespace UI.Views.SmsSendViews
             else
             {
                 info.Formart = "phone";
-                number = txtMobile.Text.Split(new char[] { ',', ';', '；', ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
+                number = txtMobile.Text.Split(mobileSeparators, StringSplitOptions.RemoveEmptyEntries).Length;
             }
             // Billing is by 70-character segments per recipient, and count already includes the
             // signature. Example: 150 characters to 3 numbers gives 150/70 = 2 with remainder 10,
