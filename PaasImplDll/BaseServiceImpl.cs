@@ -42,7 +42,7 @@ namespace PaasImplDll
 
         private void GetServiceObj(BaseMOBean moBean = null)
         {
-            string ServerAddrNew = string.Empty;
+            string serverAddrNew = string.Empty;
             if (paasClient != null)
             {
                 return;
@@ -76,13 +76,12 @@ namespace PaasImplDll
                 //2 获取路由
                 IBaseService routeService = (IBaseService)Activator.GetObject(typeof(IBaseService), ServerAddr);
                 BaseMOBean routeMoBean = new BaseMOBean();
-                BaseMTBean routeMtBean = new BaseMTBean();
                 routeMoBean.actionName = "getroute";
                 routeMoBean.serviceName = "SYSTEM";
-                routeMtBean = routeService.GetRsp(routeMoBean);
+                BaseMTBean routeMtBean = routeService.GetRsp(routeMoBean);
                 if (routeMtBean.status == "0")
                 {
-                    ServerAddrNew = routeMtBean.jasonArr[0];
+                    serverAddrNew = routeMtBean.jasonArr[0];
                 }
                 else
                 {
@@ -110,7 +109,7 @@ namespace PaasImplDll
                 }
             }
 
-            if (!string.IsNullOrWhiteSpace(ServerAddrNew))
+            if (!string.IsNullOrWhiteSpace(serverAddrNew))
             {
                 try
                 {
@@ -124,7 +123,7 @@ namespace PaasImplDll
                     ChannelServices.RegisterChannel(serviceChannel, false);
                     paasClient =
                         (IBaseService)Activator.GetObject(typeof(IBaseService),
-                                                          ServerAddrNew);
+                                                          serverAddrNew);
                 }
                 catch (Exception ex)
                 {
@@ -141,16 +140,15 @@ namespace PaasImplDll
             string rsp = string.Empty;
             if (string.IsNullOrWhiteSpace(url))
             {
-                BaseMOBean moBean = new BaseMOBean();
                 //1 对象为空则重新创建
                 if (paasClient == null)
                 {
-                    this.GetServiceObj(moBean);
+                    this.GetServiceObj();
                 }
                 //2 调用接口
                 try
                 {
-                    rsp = paasClient.ActiveTest(paasClientName);
+                    paasClient.ActiveTest(paasClientName);
                     lastCallTime = System.DateTime.Now;
                     rsp = "0";
                 }
@@ -158,10 +156,10 @@ namespace PaasImplDll
                 {
                     logger.Warn("BaseService ActiveTest Exception:" + ex.Message);
                     paasClient = null;
-                    this.GetServiceObj(moBean);
+                    this.GetServiceObj();
                     try
                     {
-                        rsp = paasClient.ActiveTest(paasClientName);
+                        paasClient.ActiveTest(paasClientName);
                         lastCallTime = System.DateTime.Now;
                         rsp = "0";
                     }
@@ -179,7 +177,7 @@ namespace PaasImplDll
                 {
                     ChannelServices.RegisterChannel(channel, false);
                     IBaseService newpaasClient = (IBaseService)Activator.GetObject(typeof(IBaseService), url);
-                    rsp = newpaasClient.ActiveTest(paasClientName);
+                    newpaasClient.ActiveTest(paasClientName);
                     lastCallTime = System.DateTime.Now;
                     rsp = "0";
                 }
@@ -256,16 +254,15 @@ namespace PaasImplDll
             }
             else
             {
-
-            TcpClientChannel channel = new TcpClientChannel(Interlocked.Increment(ref chSeqId).ToString(), null);
-            try
-            {
-                ChannelServices.RegisterChannel(channel, false);
-                IBaseService newpaasClient = (IBaseService)Activator.GetObject(typeof(IBaseService), url);
-                mtBean = newpaasClient.GetRsp(moBean);
-                lastCallTime = System.DateTime.Now;
-            }
-            catch (Exception ex)
+                TcpClientChannel channel = new TcpClientChannel(Interlocked.Increment(ref chSeqId).ToString(), null);
+                try
+                {
+                    ChannelServices.RegisterChannel(channel, false);
+                    IBaseService newpaasClient = (IBaseService)Activator.GetObject(typeof(IBaseService), url);
+                    mtBean = newpaasClient.GetRsp(moBean);
+                    lastCallTime = System.DateTime.Now;
+                }
+                catch (Exception ex)
                 {
                     mtBean.status = "900004";
                     logger.Warn("GetRsp Exception:" + ex.Message);
@@ -284,7 +281,6 @@ namespace PaasImplDll
                         channel = null;
                     }
                 }
-
             }
             return mtBean;
         }
