@@ -124,8 +124,8 @@ namespace UI.Views.SmsSendViews
                         List<SmsSignBean> signlist = null;
                         StringHelper.JsonToObj(mtbean.jasonArr[3], ref signlist);
                         this.ShowRadio(signlist);
-                        this.lbllevel.Text = mtbean.jasonArr[5].ToString();
-                        this.lblpackageid.Text = mtbean.jasonArr[6].ToString();
+                        this.lbllevel.Text = mtbean.jasonArr[5];
+                        this.lblpackageid.Text = mtbean.jasonArr[6];
                     }
                 }
                 else if (mtbean.status.Equals("1"))
@@ -413,10 +413,10 @@ namespace UI.Views.SmsSendViews
                     {
                         sms.ContentLength = count;
                         sms.MobileNum = num;
-                        sms.Money = mtbean.jasonArr[0].ToString();
-                        sms.YeMoney = mtbean.jasonArr[1].ToString();
-                        sms.SyMoney = mtbean.jasonArr[2].ToString();
-                        sms.KeyContent = mtbean.jasonArr[3].ToString();
+                        sms.Money = mtbean.jasonArr[0];
+                        sms.YeMoney = mtbean.jasonArr[1];
+                        sms.SyMoney = mtbean.jasonArr[2];
+                        sms.KeyContent = mtbean.jasonArr[3];
                         sms.Packageid = this.lblpackageid.Text;
                         sms.Format = info.Formart;
                         sms.TxtPath = txtpath;
